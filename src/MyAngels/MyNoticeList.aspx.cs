@@ -103,7 +103,7 @@ public partial class MyAngels_MyNoticeList : WACommon.Web.BasePage
         }
         else
         {
-            Project_UserControls_ProjectItem280X210 UControl = (Project_UserControls_ProjectItem280X210)LoadControl(" ~/Project/UserControls/ProjectItem280X210.ascx");
+            Project_UserControls_ProjectItem280X210 UControl = (Project_UserControls_ProjectItem280X210)LoadControl("~/Project/UserControls/ProjectItem280X210.ascx");
             // Other notices carry a project id in ObjectID; the filter asks for page 1 of size 1
             // and takes the first row, so an unmatched id throws.
             UControl.CurProject = this.projectDAL.GetProjectShowModelList("project.ProjectID=" + noticeInfo.ObjectID, 1, 1)[0];
