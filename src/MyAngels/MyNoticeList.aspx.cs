@@ -70,7 +70,7 @@ public partial class MyAngels_MyNoticeList : WACommon.Web.BasePage
         // markup default.
         if (userInfo.Photo != null && userInfo.Photo.Length > 0)
         {
-            imgUserPhoto220X220.ImageUrl = string.IsNullOrEmpty(userInfo.Photo.ToString()) ? "../images/User_Default_220_220.jpg" : Utility.GetPictureUrl(userInfo.Photo.ToString(), "220x220");
+            imgUserPhoto220X220.ImageUrl = string.IsNullOrEmpty(userInfo.Photo) ? "../images/User_Default_220_220.jpg" : Utility.GetPictureUrl(userInfo.Photo, "220x220");
         }
 
 
