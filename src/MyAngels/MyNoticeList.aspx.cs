@@ -23,7 +23,7 @@ public partial class MyAngels_MyNoticeList : WACommon.Web.BasePage
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Loading happens only on first request; postbacks rely on control state for the photo and
+        // Loading happens only on first request; postbacks rely on view state for the photo and
         // list.
         if (!IsPostBack)
         {
